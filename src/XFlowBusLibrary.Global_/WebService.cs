@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+
+namespace XFlowBusWebServiceGlobal
+{
+    public static class WebServiceExceptionMessage
+    {
+        public const string WebServiceErrorText = "action document classification error";
+
+        public static string GetMessage(WebServiceExceptionCode code)
+        {
+            switch (code)
+            {
+                case WebServiceExceptionCode.WebServiceError:
+                    return WebServiceErrorText;
+            }
+            return null;
+        }
+    }
+
+    public class WebServiceException : Exception
+    {
+        private int _code;
+        private string _fullSource;
+        private string _fullMessage;
+
+        private void InitClass(int code,
+                               string source)
+        {
+            this._code = code;
+            base.Source = source;
+            this._fullSource = WebServiceException.GetFullSource(this);
+            this._fullMessage = WebServiceException.GetFullMessageTextBlock(this).Trim();
+        }
+
+        public WebServiceException(WebServiceExceptionCode code,
+                                   string source,
+                                   Exception innerException)
+            : base(WebServiceExceptionMessage.GetMessage(code), innerException)
+        {
+            this.InitClass((int)code, source);
+        }
+
+        public WebServiceException(int code,
+                                   string source,
+                                   string message,
+                                   Exception innerException)
+            : base(message, innerException)
+        {
+            this.InitClass(code, source);
+        }
+
+        public WebServiceException(WebServiceExceptionCode code,
+                                   string source,
+                                   string message,
+                                   Exception innerException)
+            : base(message, innerException)
+        {
+            this.InitClass((int)code, source);
+        }
+
+        public int Code
+        {
+            get
+            {
+                return this._code;
+            }
+        }
+
+        public string FullSource
+        {
+            get
+            {
+                return this._fullSource;
+            }
+        }
+
+        public string FullMessage
+        {
+            get
+            {
+                return this._fullMessage;
+            }
+        }
+
+        public static string GetFullSource(Exception exception)
+        {
+            string text = "";
+            string source = exception.Source != null ? exception.Source : "";
+            string strackTrace = exception.StackTrace != null ? exception.StackTrace : "";
+            string targetSite = exception.TargetSite != null ? exception.TargetSite.ToString().Trim() : "";
+
+            text = "Source: " + source + ", Stack Trace: " + strackTrace + ", Target Site: " + targetSite;
+
+            return text;
+        }
+
+        public static string GetFullMessageTextBlock(Exception exception)
+        {
+            string result = "";
+            string text = "";
+            string text2 = "";
+            WebServiceException ee = null;
+            Exception ex = exception;
+            string text3 = "";
+            if (exception.GetType() == typeof(WebServiceException))
+            {
+                ee = (WebServiceException)exception;
+                text3 = ee.Code.ToString();
+            }
+            if (ex != null)
+            {
+                result = "ERROR: \r\n" + "\r\n";
+                int num = 0;
+                while (ex != null)
+                {
+                    num++;
+                    text = num.ToString("00") + " ";
+                    text2 = ex.GetType().FullName;
+                    string source = ex.Source != null ? ex.Source : "";
+                    string strackTrace = ex.StackTrace != null ? ex.StackTrace : "";
+                    string targetSite = ex.TargetSite != null ? ex.TargetSite.ToString().Trim() : "";
+                    string message = ex.Message != null ? ex.Message : "";
+
+                    result += Tools.Text.AddTextLinePrefix(text, text2, "\r\n");
+
+                    result += Tools.Text.AddTextLinePrefix(text, "Code", "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(text + "  ", text3, "\r\n");
+
+                    result += Tools.Text.AddTextLinePrefix(text, "Source", "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(text + "  ", source, "\r\n");
+
+                    result += Tools.Text.AddTextLinePrefix(text, "Message", "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(text + "  ", message, "\r\n");
+
+                    result += Tools.Text.AddTextLinePrefix(text, "Stack Trace", "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(text + "  ", strackTrace, "\r\n");
+
+                    result += Tools.Text.AddTextLinePrefix(text, "Target Site", "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(text + "  ", targetSite, "\r\n");
+                    result += "\r\n";
+
+                    ex = ex.InnerException;
+                }
+                result = result.Substring(0, result.Length - 4);
+            }
+            return result;
+        }
+    }
+
+    public class WebService
+    {
+        public static void GetDocKeyPropertiesByKeyType(string keyType,
+                                                    ref string typeName,
+                                                    ref DocKeyType type,
+                                                    ref string system)
+        {
+            switch (keyType.ToLower())
+            {
+                case "1":
+                case "docid":
+                case "documentid":
+                    type = DocKeyType.XFlowBusDocumentID;
+                    typeName = "xFlowBusDocumentID";
+                    system = "xFlowBus";
+                    break;
+                case "2":
+                case "xflowinterfacerecordid":
+                    type = DocKeyType.XFlowInterfaceRecordID;
+                    typeName = "xFlowInterfaceRecordID";
+                    system = "xFlowInterface";
+                    break;
+                case "3":
+                case "xflowwflworkitemid":
+                    type = DocKeyType.XFlowWFLWorkItemID;
+                    typeName = "xFlowWFLWorkItemID";
+                    system = "xFlowWFL";
+                    break;
+                case "4":
+                case "sapinterfacerecordid":
+                    type = DocKeyType.SAPInterfaceRecordID;
+                    typeName = "SAPInterfaceRecordID";
+                    system = "SAP";
+                    break;
+                case "5":
+                case "otrisinterfacerecordid":
+                    type = DocKeyType.OTRISInterfaceRecordID;
+                    typeName = "OTRISInterfaceRecordID";
+                    system = "OTRIS";
+                    break;
+                case "9999":
+                case "custom":
+                    type = DocKeyType.Custom;
+                    typeName = "Custom";
+                    system = "Custom";
+                    break;
+                default:
+                    type = DocKeyType.None;
+                    typeName = keyType;
+                    system = "";
+                    break;
+            }
+        }
+    }
+}
