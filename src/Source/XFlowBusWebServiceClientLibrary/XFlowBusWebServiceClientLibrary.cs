@@ -55,7 +55,6 @@ namespace XFlowBusWebServiceClientLibrary.XFlowBusWebService
                     existingEndpointBehavior = behavior as AddHttpHeaderMessageEndpointBehavior;
                     if (existingEndpointBehavior.Headers.ContainsKey("Authorization"))
                         break;
-                    existingEndpointBehavior = null;
                 }
             }
 
