@@ -13,9 +13,13 @@ namespace XFlowBusClientExample
         public static void Main(string[] args)
         {
             string baseAddress = args.Length > 0 ? args[0] : "http://127.0.0.1:5080/";
-            XFlowBusWebServiceClient client = new XFlowBusWebServiceClient(new BasicHttpBinding(), new EndpointAddress(baseAddress + "XFlowBusWebService.svc"));
+            EndpointAddress address = new EndpointAddress(baseAddress + "XFlowBusWebService.svc");
 
-            client.Credentials.BearerToken = client.Authenticate("", "demo", "demo-password");
+            // WCF applies the header behavior of SetAuthentication when a client opens (its first call),
+            // so the token comes from one client and is set on a new one before its first call.
+            string token = new XFlowBusWebServiceClient(new BasicHttpBinding(), address).Authenticate("", "demo", "demo-password");
+            XFlowBusWebServiceClient client = new XFlowBusWebServiceClient(new BasicHttpBinding(), address);
+            client.Credentials.BearerToken = token;
             client.SetAuthentication(AuthenticationType.BearerToken);
             Console.WriteLine("Token: " + client.Credentials.BearerToken);
 

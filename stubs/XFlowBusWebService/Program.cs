@@ -60,7 +60,7 @@ namespace XFlowBusWebServiceLibrary
                 WebServiceMessage message = service.GetDocument(documentID);
                 if (message.Document != null)
                 {
-                    message = service.Copy(message);
+                    message = XFlowBusWebService.Copy(message);
                     message.Document.Resources = null;
                 }
                 return Json(message);

@@ -42,7 +42,7 @@ namespace XFlowBusWebServiceLibrary
             return message;
         }
 
-        internal T Copy<T>(T value)
+        internal static T Copy<T>(T value)
         {
             DataContractSerializer serializer = new DataContractSerializer(typeof(T));
             using (MemoryStream stream = new MemoryStream())

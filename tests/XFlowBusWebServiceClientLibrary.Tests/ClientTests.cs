@@ -21,7 +21,7 @@ namespace XFlowBusWebServiceClientLibrary.Tests
         }
 
         [Fact]
-        public void SetAuthentication_BasicThenNoneThenBearer_PingDetailsShowsWhoCalls()
+        public void Ping_GivesTheServiceTime_AndPingDetailsAfterSetAuthenticationShowsWhoCalls()
         {
             XFlowBusWebServiceClient client = this._standIn.CreateClient();
             Guid key = Guid.NewGuid();
@@ -37,6 +37,7 @@ namespace XFlowBusWebServiceClientLibrary.Tests
             client.Credentials.BearerToken = "token-1";
             client.SetAuthentication(AuthenticationType.BearerToken);
             Assert.Equal("tests\n" + key + "\ntoken-1", ReadText(client.PingDetails("tests", key)));
+            Assert.InRange(DateTime.Parse(client.Ping()), DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
         }
 
         [Fact]
