@@ -414,38 +414,166 @@ namespace XFlowBusWebServiceLibrary
 
         #region Async operations (they call the sync ones)
 
-        public Task<string> AuthenticateAsync(string domain, string userName, string password) { return Task.FromResult(this.Authenticate(domain, userName, password)); }
-        public Task<string> PingAsync() { return Task.FromResult(this.Ping()); }
-        public Task<Stream> PingDetailsAsync(string sender, Guid key) { return Task.FromResult(this.PingDetails(sender, key)); }
-        public Task<string> GetDataAsync(string value) { return Task.FromResult(this.GetData(value)); }
-        public Task<string> WebGetXmlDataAsync(string value) { return Task.FromResult(this.WebGetXmlData(value)); }
-        public Task<string> WebGetJsonDataAsync(string value) { return Task.FromResult(this.WebGetJsonData(value)); }
-        public Task<CompositeType> GetDataUsingDataContractAsync(CompositeType composite) { return Task.FromResult(this.GetDataUsingDataContract(composite)); }
-        public Task<WebServiceMessage> GetFieldDefinitionsAsync(string systemName) { return Task.FromResult(this.GetFieldDefinitions(systemName)); }
-        public Task<WebServiceMessage> GetDocumentAsync(Guid documentID) { return Task.FromResult(this.GetDocument(documentID)); }
-        public Task<WebServiceMessage> GetDocumentResourceAsync(Guid documentID, DocResourceType resourceType, string mimeType, string name, string groupName, int groupPositionIndex) { return Task.FromResult(this.GetDocumentResource(documentID, resourceType, mimeType, name, groupName, groupPositionIndex)); }
-        public Task<DocJobItemInfoList> GetProcessedDocumentJobItemInfoListByOwnerAsync(string name, string keyType, string filter, int skip, int take) { return Task.FromResult(this.GetProcessedDocumentJobItemInfoListByOwner(name, keyType, filter, skip, take)); }
-        public Task<WebServiceMessage> FetchDocumentJobItemAsync(Guid jobItemID, bool keepJobItem) { return Task.FromResult(this.FetchDocumentJobItem(jobItemID, keepJobItem)); }
-        public Task<WebServiceMessage> UpdateDocumentJobItemAsync(WebServiceMessage message) { return Task.FromResult(this.UpdateDocumentJobItem(message)); }
-        public Task<WebServiceMessage> DeleteDocumentJobItemAsync(Guid jobItemID) { return Task.FromResult(this.DeleteDocumentJobItem(jobItemID)); }
-        public Task<WebServiceMessage> InvokeDocumentActionAsync(string action, WebServiceMessage message) { return Task.FromResult(this.InvokeDocumentAction(action, message)); }
-        public Task<WebServiceMessage> CreateDocumentAsync(WebServiceMessage message) { return Task.FromResult(this.CreateDocument(message)); }
-        public Task<WebServiceMessage> UpdateDocumentAsync(WebServiceMessage message) { return Task.FromResult(this.UpdateDocument(message)); }
-        public Task<WebServiceMessage> DeleteDocumentAsync(Guid documentID) { return Task.FromResult(this.DeleteDocument(documentID)); }
-        public Task<WebServiceMessage> ReleaseTenantDocumentAsync(Guid documentID, string tenant, int keepDays) { return Task.FromResult(this.ReleaseTenantDocument(documentID, tenant, keepDays)); }
-        public Task<WebServiceMessage> RunDocumentServiceAsync(WebServiceMessage message) { return Task.FromResult(this.RunDocumentService(message)); }
-        public Task<WebServiceMessage> RunDocumentActionAsync(WebServiceMessage message) { return Task.FromResult(this.RunDocumentAction(message)); }
-        public Task<WebServiceMessage> RunDocumentWorkflowAsync(WebServiceMessage message) { return Task.FromResult(this.RunDocumentWorkflow(message)); }
-        public Task<Document> GetViewerDocumentAsync(string customer, string client, string key, string keyType, string catalogName, string culture) { return Task.FromResult(this.GetViewerDocument(customer, client, key, keyType, catalogName, culture)); }
-        public Task<Stream> GetViewerDocumentFileAsync(string customer, string client, Guid documentId, string fileCategory, int fileIndex) { return Task.FromResult(this.GetViewerDocumentFile(customer, client, documentId, fileCategory, fileIndex)); }
-        public Task<Stream> GetViewerDocumentPDFAsync(string customer, string client, Guid documentId) { return Task.FromResult(this.GetViewerDocumentPDF(customer, client, documentId)); }
-        public Task<Stream> GetViewerDocumentImageAsync(string customer, string client, Guid documentId, int fileIndex, int pageIndex) { return Task.FromResult(this.GetViewerDocumentImage(customer, client, documentId, fileIndex, pageIndex)); }
-        public Task<Stream> GetViewerDocumentThumbnailAsync(string customer, string client, Guid documentId, int fileIndex, int pageIndex) { return Task.FromResult(this.GetViewerDocumentThumbnail(customer, client, documentId, fileIndex, pageIndex)); }
-        public Task<DocumentFilePageRegion[]> GetViewerDocumentFullTextPageRegionsAsync(string customer, string client, Guid documentId, int fileIndex, int pageIndex) { return Task.FromResult(this.GetViewerDocumentFullTextPageRegions(customer, client, documentId, fileIndex, pageIndex)); }
-        public Task<DocumentTrainingDefinition> GetViewerTrainingFieldDefinitionsAsync(string catalogName, string culture) { return Task.FromResult(this.GetViewerTrainingFieldDefinitions(catalogName, culture)); }
-        public Task<DocumentTraining> GetViewerDocumentTrainingsAsync(Guid documentId, string catalogName) { return Task.FromResult(this.GetViewerDocumentTrainings(documentId, catalogName)); }
-        public Task SetViewerDocumentTrainingsAsync(Guid documentId, DocumentTraining training) { this.SetViewerDocumentTrainings(documentId, training); return Task.CompletedTask; }
-        public Task<PDF> GetPDFViewerDocumentAsync(string customer, string client, string key, string keyType, string catalogName, string culture) { return Task.FromResult(this.GetPDFViewerDocument(customer, client, key, keyType, catalogName, culture)); }
+        public Task<string> AuthenticateAsync(string domain, string userName, string password)
+        {
+            return Task.FromResult(this.Authenticate(domain, userName, password));
+        }
+
+        public Task<string> PingAsync()
+        {
+            return Task.FromResult(this.Ping());
+        }
+
+        public Task<Stream> PingDetailsAsync(string sender, Guid key)
+        {
+            return Task.FromResult(this.PingDetails(sender, key));
+        }
+
+        public Task<string> GetDataAsync(string value)
+        {
+            return Task.FromResult(this.GetData(value));
+        }
+
+        public Task<string> WebGetXmlDataAsync(string value)
+        {
+            return Task.FromResult(this.WebGetXmlData(value));
+        }
+
+        public Task<string> WebGetJsonDataAsync(string value)
+        {
+            return Task.FromResult(this.WebGetJsonData(value));
+        }
+
+        public Task<CompositeType> GetDataUsingDataContractAsync(CompositeType composite)
+        {
+            return Task.FromResult(this.GetDataUsingDataContract(composite));
+        }
+
+        public Task<WebServiceMessage> GetFieldDefinitionsAsync(string systemName)
+        {
+            return Task.FromResult(this.GetFieldDefinitions(systemName));
+        }
+
+        public Task<WebServiceMessage> GetDocumentAsync(Guid documentID)
+        {
+            return Task.FromResult(this.GetDocument(documentID));
+        }
+
+        public Task<WebServiceMessage> GetDocumentResourceAsync(Guid documentID, DocResourceType resourceType, string mimeType, string name, string groupName, int groupPositionIndex)
+        {
+            return Task.FromResult(this.GetDocumentResource(documentID, resourceType, mimeType, name, groupName, groupPositionIndex));
+        }
+
+        public Task<DocJobItemInfoList> GetProcessedDocumentJobItemInfoListByOwnerAsync(string name, string keyType, string filter, int skip, int take)
+        {
+            return Task.FromResult(this.GetProcessedDocumentJobItemInfoListByOwner(name, keyType, filter, skip, take));
+        }
+
+        public Task<WebServiceMessage> FetchDocumentJobItemAsync(Guid jobItemID, bool keepJobItem)
+        {
+            return Task.FromResult(this.FetchDocumentJobItem(jobItemID, keepJobItem));
+        }
+
+        public Task<WebServiceMessage> UpdateDocumentJobItemAsync(WebServiceMessage message)
+        {
+            return Task.FromResult(this.UpdateDocumentJobItem(message));
+        }
+
+        public Task<WebServiceMessage> DeleteDocumentJobItemAsync(Guid jobItemID)
+        {
+            return Task.FromResult(this.DeleteDocumentJobItem(jobItemID));
+        }
+
+        public Task<WebServiceMessage> InvokeDocumentActionAsync(string action, WebServiceMessage message)
+        {
+            return Task.FromResult(this.InvokeDocumentAction(action, message));
+        }
+
+        public Task<WebServiceMessage> CreateDocumentAsync(WebServiceMessage message)
+        {
+            return Task.FromResult(this.CreateDocument(message));
+        }
+
+        public Task<WebServiceMessage> UpdateDocumentAsync(WebServiceMessage message)
+        {
+            return Task.FromResult(this.UpdateDocument(message));
+        }
+
+        public Task<WebServiceMessage> DeleteDocumentAsync(Guid documentID)
+        {
+            return Task.FromResult(this.DeleteDocument(documentID));
+        }
+
+        public Task<WebServiceMessage> ReleaseTenantDocumentAsync(Guid documentID, string tenant, int keepDays)
+        {
+            return Task.FromResult(this.ReleaseTenantDocument(documentID, tenant, keepDays));
+        }
+
+        public Task<WebServiceMessage> RunDocumentServiceAsync(WebServiceMessage message)
+        {
+            return Task.FromResult(this.RunDocumentService(message));
+        }
+
+        public Task<WebServiceMessage> RunDocumentActionAsync(WebServiceMessage message)
+        {
+            return Task.FromResult(this.RunDocumentAction(message));
+        }
+
+        public Task<WebServiceMessage> RunDocumentWorkflowAsync(WebServiceMessage message)
+        {
+            return Task.FromResult(this.RunDocumentWorkflow(message));
+        }
+
+        public Task<Document> GetViewerDocumentAsync(string customer, string client, string key, string keyType, string catalogName, string culture)
+        {
+            return Task.FromResult(this.GetViewerDocument(customer, client, key, keyType, catalogName, culture));
+        }
+
+        public Task<Stream> GetViewerDocumentFileAsync(string customer, string client, Guid documentId, string fileCategory, int fileIndex)
+        {
+            return Task.FromResult(this.GetViewerDocumentFile(customer, client, documentId, fileCategory, fileIndex));
+        }
+
+        public Task<Stream> GetViewerDocumentPDFAsync(string customer, string client, Guid documentId)
+        {
+            return Task.FromResult(this.GetViewerDocumentPDF(customer, client, documentId));
+        }
+
+        public Task<Stream> GetViewerDocumentImageAsync(string customer, string client, Guid documentId, int fileIndex, int pageIndex)
+        {
+            return Task.FromResult(this.GetViewerDocumentImage(customer, client, documentId, fileIndex, pageIndex));
+        }
+
+        public Task<Stream> GetViewerDocumentThumbnailAsync(string customer, string client, Guid documentId, int fileIndex, int pageIndex)
+        {
+            return Task.FromResult(this.GetViewerDocumentThumbnail(customer, client, documentId, fileIndex, pageIndex));
+        }
+
+        public Task<DocumentFilePageRegion[]> GetViewerDocumentFullTextPageRegionsAsync(string customer, string client, Guid documentId, int fileIndex, int pageIndex)
+        {
+            return Task.FromResult(this.GetViewerDocumentFullTextPageRegions(customer, client, documentId, fileIndex, pageIndex));
+        }
+
+        public Task<DocumentTrainingDefinition> GetViewerTrainingFieldDefinitionsAsync(string catalogName, string culture)
+        {
+            return Task.FromResult(this.GetViewerTrainingFieldDefinitions(catalogName, culture));
+        }
+
+        public Task<DocumentTraining> GetViewerDocumentTrainingsAsync(Guid documentId, string catalogName)
+        {
+            return Task.FromResult(this.GetViewerDocumentTrainings(documentId, catalogName));
+        }
+
+        public Task SetViewerDocumentTrainingsAsync(Guid documentId, DocumentTraining training)
+        {
+            this.SetViewerDocumentTrainings(documentId, training);
+            return Task.CompletedTask;
+        }
+
+        public Task<PDF> GetPDFViewerDocumentAsync(string customer, string client, string key, string keyType, string catalogName, string culture)
+        {
+            return Task.FromResult(this.GetPDFViewerDocument(customer, client, key, keyType, catalogName, culture));
+        }
 
         #endregion
     }
