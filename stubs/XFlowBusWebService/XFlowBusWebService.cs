@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using System.Text;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Http;
 using XFlowBusWebServiceClientLibrary.XFlowBusWebService;
@@ -96,9 +95,14 @@ namespace XFlowBusWebServiceLibrary
                 .ToArray();
         }
 
+        private static DocResource[] GetFiles(WebServiceMessage document)
+        {
+            return document.Document.Resources ?? new DocResource[0];
+        }
+
         private static DocResource GetFile(WebServiceMessage document, int fileIndex)
         {
-            DocResource[] files = document.Document.Resources ?? new DocResource[0];
+            DocResource[] files = GetFiles(document);
             if (fileIndex < 0 || fileIndex >= files.Length)
                 throw new FaultException("File " + fileIndex + " not found.");
             return files[fileIndex];
@@ -106,7 +110,7 @@ namespace XFlowBusWebServiceLibrary
 
         private static DocResource GetPDFFile(WebServiceMessage document)
         {
-            DocResource file = (document.Document.Resources ?? new DocResource[0]).FirstOrDefault(r => r.MimeType == "application/pdf");
+            DocResource file = GetFiles(document).FirstOrDefault(r => r.MimeType == "application/pdf");
             if (file == null)
                 throw new FaultException("The document has no PDF file.");
             return file;
@@ -213,7 +217,7 @@ namespace XFlowBusWebServiceLibrary
             message.DocumentID = documentID;
             message.Document = new Doc
             {
-                Resources = (document.Document.Resources ?? new DocResource[0]).Where(r =>
+                Resources = GetFiles(document).Where(r =>
                     (resourceType == DocResourceType.None || r.ResourceType == resourceType) &&
                     (string.IsNullOrEmpty(mimeType) || r.MimeType == mimeType) &&
                     (string.IsNullOrEmpty(name) || r.Name == name) &&
@@ -336,7 +340,7 @@ namespace XFlowBusWebServiceLibrary
             {
                 ID = document.DocumentID,
                 Fields = this.GetViewerFields(document, catalogName, culture),
-                Files = (document.Document.Resources ?? new DocResource[0]).Select(r => new DocResource { ResourceType = r.ResourceType, MimeType = r.MimeType, Name = r.Name, GroupName = r.GroupName, GroupPositionIndex = r.GroupPositionIndex }).ToArray()
+                Files = GetFiles(document).Select(r => new DocResource { ResourceType = r.ResourceType, MimeType = r.MimeType, Name = r.Name, GroupName = r.GroupName, GroupPositionIndex = r.GroupPositionIndex }).ToArray()
             };
         }
 
