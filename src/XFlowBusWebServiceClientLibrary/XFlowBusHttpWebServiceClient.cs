@@ -56,11 +56,11 @@ namespace XFlowBusWebServiceClientLibrary.XFlowBusWebService
             List<string> pars = new List<string>();
 
             if (!string.IsNullOrEmpty(domain))
-                pars.Add("domain=" + domain);
+                pars.Add("domain=" + System.Net.WebUtility.UrlEncode(domain));
             if (!string.IsNullOrEmpty(userName))
-                pars.Add("userName=" + userName);
+                pars.Add("userName=" + System.Net.WebUtility.UrlEncode(userName));
             if (!string.IsNullOrEmpty(password))
-                pars.Add("password=" + password);
+                pars.Add("password=" + System.Net.WebUtility.UrlEncode(password));
 
             address = Endpoint.Address?.ToString() + methodName;
 
@@ -78,7 +78,7 @@ namespace XFlowBusWebServiceClientLibrary.XFlowBusWebService
         {
             string methodName = MethodBase.GetCurrentMethod().Name;
             string address = Endpoint.Address?.ToString() + methodName + "?text=" + 
-                value;
+                System.Net.WebUtility.UrlEncode(value);
 
             System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(address);
 
@@ -100,7 +100,7 @@ namespace XFlowBusWebServiceClientLibrary.XFlowBusWebService
         {
             string methodName = MethodBase.GetCurrentMethod().Name;
             string address = Endpoint.Address?.ToString() + methodName +
-                "?systemName=" + systemName;
+                "?systemName=" + System.Net.WebUtility.UrlEncode(systemName);
 
             return this.WebGetServiceMessageRequest(
                 address);
@@ -210,8 +210,8 @@ namespace XFlowBusWebServiceClientLibrary.XFlowBusWebService
             string methodName = MethodBase.GetCurrentMethod().Name;
             string address = Endpoint.Address?.ToString() + methodName +
                 "?documentId=" + documentId.ToString() +
-                "&catalogName=" + catalogName +
-                "&culture=" + culture;
+                "&catalogName=" + System.Net.WebUtility.UrlEncode(catalogName) +
+                "&culture=" + System.Net.WebUtility.UrlEncode(culture);
 
             return this.WebGetRequest<Document>(address);
         }

@@ -48,6 +48,7 @@ namespace XFlowBusWebServiceClientLibrary.Tests
 
             Assert.Matches("^[0-9a-f]{32}$", client.Authenticate("corp", "anna", "secret"));
             Assert.Matches("^[0-9a-f]{32}$", httpClient.Authenticate("corp", "anna", "secret").ActionParameters["BearerToken"]);
+            Assert.Matches("^[0-9a-f]{32}$", httpClient.Authenticate("corp", "anna#1", "se&cret").ActionParameters["BearerToken"]);
 
             Assert.Throws<FaultException>(() => client.Authenticate("corp", "anna", ""));
             Assert.Equal(ErrorLevel.Failure, httpClient.Authenticate("corp", "anna", "").ErrorLevelValue);
@@ -62,6 +63,7 @@ namespace XFlowBusWebServiceClientLibrary.Tests
             Assert.Equal("You entered: b", client.WebGetXmlData("b"));
             Assert.Equal("You entered: c", client.WebGetJsonData("c"));
             Assert.Equal("You entered: d", this._standIn.CreateHttpClient().WebGetJsonData("d"));
+            Assert.Equal("You entered: a b+c&d#e", this._standIn.CreateHttpClient().WebGetJsonData("a b+c&d#e"));
             Assert.Equal("xSuffix", client.GetDataUsingDataContract(new CompositeType { BoolValue = true, StringValue = "x" }).StringValue);
         }
 
@@ -76,6 +78,7 @@ namespace XFlowBusWebServiceClientLibrary.Tests
 
             Assert.Equal(ErrorLevel.Failure, client.GetFieldDefinitions("Unknown").ErrorLevelValue);
             Assert.Equal(-1, httpClient.GetFieldDefinitions("Unknown").ErrorCode);
+            Assert.Equal(-1, httpClient.GetFieldDefinitions("Invoice&x").ErrorCode);
         }
 
         [Fact]
@@ -169,6 +172,7 @@ namespace XFlowBusWebServiceClientLibrary.Tests
             Assert.Equal(new[] { "a.txt", "p1.png", "a.pdf" }, document.Files.Select(f => f.Name));
             Assert.All(document.Files, f => Assert.Null(f.Data));
             Assert.Equal(id, httpClient.GetViewerDocument(id, "", "en-US").ID);
+            Assert.Empty(httpClient.GetViewerDocument(id, "Invoice&x", "en-US").Fields);
             Assert.Empty(client.GetViewerDocument("ACME", "100", id.ToString(), "DocumentID", "DeliveryNote", "de-DE").Fields);
             Assert.Throws<FaultException>(() => client.GetViewerDocument("OTHER", "100", "V-1", "Custom", "", "de-DE"));
 
