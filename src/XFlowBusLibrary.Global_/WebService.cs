@@ -85,59 +85,54 @@ namespace XFlowBusWebServiceGlobal
 
         public static string GetFullSource(Exception exception)
         {
-            string text = "";
             string source = exception.Source != null ? exception.Source : "";
-            string strackTrace = exception.StackTrace != null ? exception.StackTrace : "";
+            string stackTrace = exception.StackTrace != null ? exception.StackTrace : "";
             string targetSite = exception.TargetSite != null ? exception.TargetSite.ToString().Trim() : "";
 
-            text = "Source: " + source + ", Stack Trace: " + strackTrace + ", Target Site: " + targetSite;
-
-            return text;
+            return "Source: " + source + ", Stack Trace: " + stackTrace + ", Target Site: " + targetSite;
         }
 
         public static string GetFullMessageTextBlock(Exception exception)
         {
             string result = "";
-            string text = "";
-            string text2 = "";
-            WebServiceException ee = null;
+            string linePrefix = "";
+            string typeName = "";
             Exception ex = exception;
-            string text3 = "";
+            string code = "";
             if (exception.GetType() == typeof(WebServiceException))
             {
-                ee = (WebServiceException)exception;
-                text3 = ee.Code.ToString();
+                code = ((WebServiceException)exception).Code.ToString();
             }
             if (ex != null)
             {
                 result = "ERROR: \r\n" + "\r\n";
-                int num = 0;
+                int exceptionNumber = 0;
                 while (ex != null)
                 {
-                    num++;
-                    text = num.ToString("00") + " ";
-                    text2 = ex.GetType().FullName;
+                    exceptionNumber++;
+                    linePrefix = exceptionNumber.ToString("00") + " ";
+                    typeName = ex.GetType().FullName;
                     string source = ex.Source != null ? ex.Source : "";
-                    string strackTrace = ex.StackTrace != null ? ex.StackTrace : "";
+                    string stackTrace = ex.StackTrace != null ? ex.StackTrace : "";
                     string targetSite = ex.TargetSite != null ? ex.TargetSite.ToString().Trim() : "";
                     string message = ex.Message != null ? ex.Message : "";
 
-                    result += Tools.Text.AddTextLinePrefix(text, text2, "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(linePrefix, typeName, "\r\n");
 
-                    result += Tools.Text.AddTextLinePrefix(text, "Code", "\r\n");
-                    result += Tools.Text.AddTextLinePrefix(text + "  ", text3, "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(linePrefix, "Code", "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(linePrefix + "  ", code, "\r\n");
 
-                    result += Tools.Text.AddTextLinePrefix(text, "Source", "\r\n");
-                    result += Tools.Text.AddTextLinePrefix(text + "  ", source, "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(linePrefix, "Source", "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(linePrefix + "  ", source, "\r\n");
 
-                    result += Tools.Text.AddTextLinePrefix(text, "Message", "\r\n");
-                    result += Tools.Text.AddTextLinePrefix(text + "  ", message, "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(linePrefix, "Message", "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(linePrefix + "  ", message, "\r\n");
 
-                    result += Tools.Text.AddTextLinePrefix(text, "Stack Trace", "\r\n");
-                    result += Tools.Text.AddTextLinePrefix(text + "  ", strackTrace, "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(linePrefix, "Stack Trace", "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(linePrefix + "  ", stackTrace, "\r\n");
 
-                    result += Tools.Text.AddTextLinePrefix(text, "Target Site", "\r\n");
-                    result += Tools.Text.AddTextLinePrefix(text + "  ", targetSite, "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(linePrefix, "Target Site", "\r\n");
+                    result += Tools.Text.AddTextLinePrefix(linePrefix + "  ", targetSite, "\r\n");
                     result += "\r\n";
 
                     ex = ex.InnerException;
