@@ -140,9 +140,9 @@ namespace XFlowBusWebServiceClientLibrary.XFlowBusWebService
                         response.StatusCode,
                         response.StatusDescription));
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(WebServiceMessage));
-                WebServiceMessage deserializer = 
+                WebServiceMessage result = 
                     serializer.ReadObject(response.GetResponseStream()) as WebServiceMessage;
-                return deserializer;
+                return result;
             }
         }
 
@@ -197,9 +197,9 @@ namespace XFlowBusWebServiceClientLibrary.XFlowBusWebService
 
                 //deserialize the json data to a WebServiceMessage object
                 serializer = new DataContractJsonSerializer(typeof(WebServiceMessage));
-                WebServiceMessage deserializer =
+                WebServiceMessage result =
                     serializer.ReadObject(response.GetResponseStream()) as WebServiceMessage;
-                return deserializer;
+                return result;
             }
         }
 
@@ -281,7 +281,7 @@ namespace XFlowBusWebServiceClientLibrary.XFlowBusWebService
                 throw new Exception(String.Format("Server error (HTTP {0}: {1}).",
                     response.StatusCode,
                     response.StatusDescription));
-            System.IO.Stream result = (System.IO.Stream)response.GetResponseStream();
+            System.IO.Stream result = response.GetResponseStream();
             return result;
         }
     }
