@@ -1008,12 +1008,12 @@ namespace XFlowBusWebServiceClientLibrary.XFlowBusWebService
         {
             get
             {
-                XFlowBusWebServiceGlobal.JobItemStatus Value;
+                XFlowBusWebServiceGlobal.JobItemStatus value;
                 if (Enum.GetNames(typeof(XFlowBusWebServiceGlobal.JobItemStatus)).Contains(this.Status))
-                    Value = (XFlowBusWebServiceGlobal.JobItemStatus)Enum.Parse(typeof(XFlowBusWebServiceGlobal.JobItemStatus), this.Status, true);
+                    value = (XFlowBusWebServiceGlobal.JobItemStatus)Enum.Parse(typeof(XFlowBusWebServiceGlobal.JobItemStatus), this.Status, true);
                 else
-                    Value = XFlowBusWebServiceGlobal.JobItemStatus.None;
-                return Value;
+                    value = XFlowBusWebServiceGlobal.JobItemStatus.None;
+                return value;
             }
             set
             {
