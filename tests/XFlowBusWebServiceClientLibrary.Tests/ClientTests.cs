@@ -30,6 +30,9 @@ namespace XFlowBusWebServiceClientLibrary.Tests
 
             client.SetAuthentication(AuthenticationType.BasicUserNamePassword);
             Assert.Equal("tests\n" + key + "\nanna", ReadText(client.PingDetails("tests", key)));
+            client.Credentials.UserName = "jürgen";
+            client.SetAuthentication(AuthenticationType.BasicUserNamePassword);
+            Assert.Equal("tests\n" + key + "\njürgen", ReadText(client.PingDetails("tests", key)));
 
             client.SetAuthentication(AuthenticationType.None);
             Assert.Equal("tests\n" + key + "\n", ReadText(client.PingDetails("tests", key)));

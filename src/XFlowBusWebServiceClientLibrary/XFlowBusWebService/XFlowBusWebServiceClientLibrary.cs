@@ -36,7 +36,7 @@ namespace XFlowBusWebServiceClientLibrary.XFlowBusWebService
             {
                 case AuthenticationType.BasicUserNamePassword:
                     // Basic authentication: username:password
-                    authValue = "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes(_credentials.UserName + ":" + _credentials.Password));
+                    authValue = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_credentials.UserName + ":" + _credentials.Password));
                     break;
                 case AuthenticationType.BearerToken:
                     authValue = "Bearer " + _credentials.BearerToken;
