@@ -21,16 +21,12 @@ namespace XFlowBusWebServiceGlobal
     public class WebServiceException : Exception
     {
         private int _code;
-        private string _fullSource;
-        private string _fullMessage;
 
         private void InitClass(int code,
                                string source)
         {
             this._code = code;
             base.Source = source;
-            this._fullSource = WebServiceException.GetFullSource(this);
-            this._fullMessage = WebServiceException.GetFullMessageTextBlock(this).Trim();
         }
 
         public WebServiceException(WebServiceExceptionCode code,
@@ -71,7 +67,7 @@ namespace XFlowBusWebServiceGlobal
         {
             get
             {
-                return this._fullSource;
+                return WebServiceException.GetFullSource(this);
             }
         }
 
@@ -79,7 +75,7 @@ namespace XFlowBusWebServiceGlobal
         {
             get
             {
-                return this._fullMessage;
+                return WebServiceException.GetFullMessageTextBlock(this).Trim();
             }
         }
 
@@ -98,11 +94,6 @@ namespace XFlowBusWebServiceGlobal
             string linePrefix = "";
             string typeName = "";
             Exception ex = exception;
-            string code = "";
-            if (exception.GetType() == typeof(WebServiceException))
-            {
-                code = ((WebServiceException)exception).Code.ToString();
-            }
             if (ex != null)
             {
                 result = "ERROR: \r\n" + "\r\n";
@@ -112,6 +103,7 @@ namespace XFlowBusWebServiceGlobal
                     exceptionNumber++;
                     linePrefix = exceptionNumber.ToString("00") + " ";
                     typeName = ex.GetType().FullName;
+                    string code = ex.GetType() == typeof(WebServiceException) ? ((WebServiceException)ex).Code.ToString() : "";
                     string source = ex.Source != null ? ex.Source : "";
                     string stackTrace = ex.StackTrace != null ? ex.StackTrace : "";
                     string targetSite = ex.TargetSite != null ? ex.TargetSite.ToString().Trim() : "";

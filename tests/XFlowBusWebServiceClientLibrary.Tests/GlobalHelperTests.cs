@@ -90,7 +90,7 @@ namespace XFlowBusWebServiceClientLibrary.Tests
         [Fact]
         public void WebServiceException_FullMessageListsCodeAndInnerException()
         {
-            WebServiceException exception = new WebServiceException(WebServiceExceptionCode.WebServiceError, "Classifier", new InvalidOperationException("page missing"));
+            WebServiceException exception = Assert.Throws<WebServiceException>(new Action(() => { throw new WebServiceException(WebServiceExceptionCode.WebServiceError, "Classifier", new InvalidOperationException("page missing")); }));
 
             Assert.Equal(-1000, exception.Code);
             Assert.Equal(WebServiceExceptionMessage.WebServiceErrorText, exception.Message);
@@ -98,6 +98,9 @@ namespace XFlowBusWebServiceClientLibrary.Tests
             Assert.Contains("01 Code\r\n01   -1000", exception.FullMessage);
             Assert.Contains("02 System.InvalidOperationException", exception.FullMessage);
             Assert.Contains("02   page missing", exception.FullMessage);
+            Assert.Contains("02 Code\r\n02 Source", exception.FullMessage);
+            Assert.Contains("01 Stack Trace\r\n01      at ", exception.FullMessage);
+            Assert.Contains(nameof(GlobalHelperTests), exception.FullSource);
             Assert.EndsWith("02 Target Site", exception.FullMessage);
         }
 
